@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class UsernameBackground : MonoBehaviour
+{
+  public username username;
+  public Animator animator;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    /// <summary>
+    /// Called externally to play the background hide clip once.
+    /// </summary>
+    public void usernameBackgroundHide(){
+    animator.Play("usernameBackgroundHide");
+  }
+}

@@ -32,10 +32,9 @@ public class AudioManager : MonoBehaviour
     void Awake()
     {
         // When gameManager.mute is set, Awake returns here, so no AudioSource is created and
-        // instance stays unset.
+        // instance stays unset. Otherwise the first sound plays once the sources below exist.
         if (!gameManager.mute)
         {
-            sounds[0].source.Play();
         }
         else
         {
@@ -64,6 +63,8 @@ public class AudioManager : MonoBehaviour
             s.source.loop = s.loop;
             s.source.playOnAwake = false;
         }
+
+        sounds[0].source.Play();
     }
 
     public void Play(string name)

@@ -12,7 +12,7 @@ using Xunit;
 /// </summary>
 static class Play
 {
-    public static Scene Start(string save = null)
+    public static Scene Start(string save = null, Action<Scene> beforeAwake = null)
     {
         Engine.Reset();
         AudioManager.instance = null;
@@ -22,6 +22,7 @@ static class Play
             File.WriteAllText(SaveFile, save);
         }
         var scene = new Scene();
+        beforeAwake?.Invoke(scene);
         Engine.Start();
         return scene;
     }

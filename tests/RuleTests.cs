@@ -169,4 +169,12 @@ public class RuleTests
         scene.Frames(120);
         Assert.Equal(0, camera.transform.rotation.z, 3);
     }
+
+    [Fact]
+    public void MutedGameCreatesNoSourcesAndPlaysNothingAtStart()
+    {
+        var scene = Play.Start(beforeAwake: s => s.Get<GameManager>().mute = true);
+        Assert.Null(scene.Get<AudioManager>().sounds[0].source);
+        Assert.Null(AudioManager.instance);
+    }
 }

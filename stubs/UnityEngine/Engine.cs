@@ -1,6 +1,6 @@
-// Stand-in for Unity: the engine's loop, the stand-in's own. Awake, then Start, on every behaviour;
-// then each frame Update on the behaviours of active objects, followed by the coroutines that were
-// waiting. No rendering, no physics simulation, no input system: the host calls what those would.
+// Stand-in for Unity: the engine's loop, the stand-in's own. Awake, then Start, then each frame
+// Update, on the behaviours of active objects; after Update, the coroutines that were waiting. No
+// rendering, no physics simulation, no input system: the host calls what those would.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,8 +34,8 @@ namespace UnityEngine
 
         public static void Start()
         {
-            SendToAll("Awake", false);
-            SendToAll("Start", false);
+            SendToAll("Awake");
+            SendToAll("Start");
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace UnityEngine
             Time.unscaledDeltaTime = seconds;
             Time.deltaTime = seconds * Time.timeScale;
             Routine[] waiting = routines.ToArray();
-            SendToAll("Update", true);
+            SendToAll("Update");
             foreach (Routine routine in waiting)
             {
                 routine.wait -= Time.deltaTime;
@@ -94,11 +94,11 @@ namespace UnityEngine
             }
         }
 
-        static void SendToAll(string method, bool activeOnly)
+        static void SendToAll(string method)
         {
             foreach (GameObject o in objects.ToArray())
             {
-                if (o.activeSelf || !activeOnly)
+                if (o.activeSelf)
                 {
                     Send(o, method);
                 }

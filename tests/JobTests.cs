@@ -111,7 +111,7 @@ public class JobTests
         var camera = scene.Get<CameraMovement>().transform;
         Assert.Equal(Quaternion.Euler(0, 0, -30).z, camera.rotation.z, 3);
         Assert.True(camera.position.y > player.position.y / 2);
-        Assert.Equal(player.position.y + 0, scene.Get<FollowPlayer>().transform.position.y, 3);
+        Assert.Equal(player.position.y, scene.Get<FollowPlayer>().transform.position.y, 3);
         Assert.Equal(10, scene.Get<FollowPlayer>().transform.position.z);
         Assert.True(scene.Get<FollowSmooth>().transform.position.y > player.position.y / 2);
 

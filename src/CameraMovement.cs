@@ -44,7 +44,7 @@ public class CameraMovement : MonoBehaviour
         // from the offsets.
         playerY = new Vector3(0, player.transform.position.y, 0);
 
-        if (gameManager.isInMenu)
+        if (gameManager.isInMenu && !gameManager.showShopUi && !gameManager.showPremiumShopUi)
         {
             if (playerMovement.isRight)
             {

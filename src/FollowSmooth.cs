@@ -11,7 +11,8 @@ public class FollowSmooth : MonoBehaviour
 
     void Start()
     {
-
+        // newPos.z keeps the starting depth, so offset.z settles instead of adding up each frame.
+        newPos = transform.position;
     }
 
     // Update is called once per frame
@@ -19,8 +20,9 @@ public class FollowSmooth : MonoBehaviour
     {
         // Moves opposite the player at a seventh of its x. For example, player x 8 gives a target
         // x of about -1.14.
-        newPos = new Vector3(-player.transform.position.x / 7, player.position.y, transform.position.z);
-        // offset is added after the Lerp, on every frame.
+        newPos = new Vector3(-player.transform.position.x / 7, player.position.y, newPos.z);
+        // offset is added after the Lerp, on every frame, so the position settles offset / followSpeed
+        // past the target.
         transform.position = Vector3.Lerp(transform.position, newPos, followSpeed) + offset;
     }
 }

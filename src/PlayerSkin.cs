@@ -62,6 +62,7 @@ public class PlayerSkin : MonoBehaviour
     public void Start()
     {
       playerSkin = playerData.playerSkin;
+      playerSkinTemp = playerData.playerSkin;
     }
 
     // Update is called once per frame

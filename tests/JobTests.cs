@@ -105,6 +105,7 @@ public class JobTests
     {
         var scene = Play.Start();
         var player = scene.Get<PlayerMovement>().transform;
+        scene.Get<FollowSmooth>().offset = new Vector3(0, 0, .1f);
         scene.Frames(120);
 
         // In the menu the camera rolls toward -30 degrees about z.
@@ -114,6 +115,8 @@ public class JobTests
         Assert.Equal(player.position.y, scene.Get<FollowPlayer>().transform.position.y, 3);
         Assert.Equal(10, scene.Get<FollowPlayer>().transform.position.z);
         Assert.True(scene.Get<FollowSmooth>().transform.position.y > player.position.y / 2);
+        // The offset settles at offset / followSpeed from the target, z included.
+        Assert.Equal(1, scene.Get<FollowSmooth>().transform.position.z, 2);
 
         // 180 degrees a second about the player's vertical axis: half a turn in one second.
         Assert.Equal(1, scene.Get<Shield>().transform.position.x, 3);

@@ -168,6 +168,8 @@ public class RuleTests
         scene.Get<GameManager>().showShopUi = true;
         scene.Frames(120);
         Assert.Equal(0, camera.transform.rotation.z, 3);
+        // Only the shop offset: the player's x 0 plus .5 / followSpeed.
+        Assert.Equal(5, camera.transform.position.x, 3);
     }
 
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules and branches that the jobs rest on, and the harmless mistakes the scripts check for.
+/// The rules and branches that the game rests on, and the harmless mistakes the scripts check for.
 /// </summary>
 public class RuleTests
 {

@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test for each job of ../shared/JOBS.md, through the scene that the example builds.
+/// One test for each thing the game does, through the scene that the example builds.
 /// </summary>
-public class JobTests
+public class GameTests
 {
     [Fact]
     public void StartWithoutSaveComesUpInTheMenuWithOneLifeAndTheLevelsPoints()

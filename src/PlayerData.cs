@@ -114,8 +114,8 @@ public class PlayerData : MonoBehaviour
 
         jsonSettings.Add("SnowTheme", gameManager.themeSnow);
 
-        // Needs at least 10 entries in levelSkin. Index i maps to the key beside it, and the keys
-        // go from 50 to 60.
+        // Needs at least 10 entries in levelSkin. Index i maps to the key beside it; the keys go up
+        // in fives from 10 to 50, then to 60.
         jsonSettings.Add("Level10Skin", levelSkin[0]);
         jsonSettings.Add("Level15Skin", levelSkin[1]);
         jsonSettings.Add("Level20Skin", levelSkin[2]);

@@ -164,13 +164,13 @@ public class PlayerData : MonoBehaviour
             usernameSaved = (bool)Settings["UsernameSaved"];
             userUsername = (string)Settings["Username"];
 
-            hideInput = (bool)(Settings["HideInput"]);
+            hideInput = (bool)Settings["HideInput"];
 
-            shopTutorial = (bool)(Settings["ShopTutorial"]);
+            shopTutorial = (bool)Settings["ShopTutorial"];
 
-            premiumShopTutorial = (bool)(Settings["PremiumShopTutorial"]);
+            premiumShopTutorial = (bool)Settings["PremiumShopTutorial"];
 
-            playerSkin = (int)(Settings["PlayerSkin"]);
+            playerSkin = (int)Settings["PlayerSkin"];
             optisia = (bool)Settings["OptisiaSkin"];
             yufir = (bool)Settings["YufirSkin"];
             mazari = (bool)Settings["MazariSkin"];

@@ -33,10 +33,7 @@ public class AudioManager : MonoBehaviour
     {
         // When gameManager.mute is set, Awake returns here, so no AudioSource is created and
         // instance stays unset. Otherwise the first sound plays once the sources below exist.
-        if (!gameManager.mute)
-        {
-        }
-        else
+        if (gameManager.mute)
         {
             return;
         }
